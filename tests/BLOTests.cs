@@ -28,7 +28,12 @@ public class BLOTests
         foreach (object value in new object[] { bookID, number, title, "Content", "Objective", 1L })
             cmd.Parameters.AddWithValue("@v", value);
         cmd.ExecuteNonQuery();
+        conn.Close();
     }
+
+    // The files this process holds open that are the database (Linux lists them in /proc/self/fd).
+    private static int OpenDatabaseFiles() =>
+        Directory.GetFiles("/proc/self/fd").Count(f => new FileInfo(f).LinkTarget?.EndsWith("QLSACH.mdb") == true);
 
     private static string[] Column(DataSet ds, string name) =>
         ds.Tables[0].Rows.Cast<DataRow>().Select(r => r[name].ToString()).ToArray();
@@ -39,6 +44,7 @@ public class BLOTests
         books.InsertEbook(Book("B1", "One"));
         books.InsertEbook(Book("B2", "Two"));
         Assert.Equal(new[] { "B1", "B2" }, Column(books.GetAllBooks(), "bookID").OrderBy(s => s));
+        Assert.Equal(0, OpenDatabaseFiles());
     }
 
     [Fact]

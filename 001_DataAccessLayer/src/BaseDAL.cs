@@ -1,6 +1,6 @@
 /*
- * Gives derived data-access classes a shared OLE DB connection to the Jet database file. The
- * connection is opened as soon as the object is constructed and kept in the protected field.
+ * Gives derived data-access classes a shared OLE DB connection to the Jet database file, kept in
+ * the protected field. The constructor opens it once to reach the file and closes it again.
  */
 using System;
 using System.Data.OleDb;
@@ -19,6 +19,7 @@ namespace DataAccessLayer
                     + "data source=QLSACH.mdb";    //Chuỗi kết nối
                 conn = new OleDbConnection(connString);
                 conn.Open();             
+                conn.Close();
             }
             catch (Exception)
             {                

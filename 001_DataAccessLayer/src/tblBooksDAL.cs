@@ -1,8 +1,8 @@
 /*
- * Reads and writes rows of the tblEbooks table over the base class's open connection. GetAllBooks
- * fills a new DataSet with every book, while UpdateEbook and InsertEbook run parameterised
- * commands built from a tblEbooks entity and return the affected row count. Null entity fields are
- * sent as empty strings.
+ * Reads and writes rows of the tblEbooks table over the base class's connection, which is open
+ * only while a call runs. GetAllBooks fills a new DataSet with every book, while UpdateEbook and
+ * InsertEbook run parameterised commands built from a tblEbooks entity and return the affected row
+ * count. Null entity fields are sent as empty strings.
  */
 using System;
 using System.Data.OleDb;
@@ -48,6 +48,7 @@ namespace DataAccessLayer
                 cmd.Parameters.AddWithValue("@authorName", book.AuthorName ?? string.Empty);
                 cmd.Parameters.AddWithValue("@publisherName", book.PublisherName ?? string.Empty);
                 cmd.Parameters.AddWithValue("@bookID", book.BookID ?? string.Empty);
+                conn.Open();
                 // Gets the number of rows changed, e.g. 1 when the bookID exists and 0 when no row
                 // matches.
                 kq = cmd.ExecuteNonQuery();
@@ -57,6 +58,10 @@ namespace DataAccessLayer
                 // Only InvalidOperationException is rewrapped, keeping its message but not its
                 // type; other exceptions such as OleDbException propagate unchanged.
                 throw new Exception(e.Message);
+            }
+            finally
+            {
+                conn.Close();
             }
             return kq;
         }
@@ -75,11 +80,16 @@ namespace DataAccessLayer
                 cmd.Parameters.AddWithValue("@introduction", book.Introduction ?? string.Empty);
                 cmd.Parameters.AddWithValue("@authorName", book.AuthorName ?? string.Empty);
                 cmd.Parameters.AddWithValue("@publisherName", book.PublisherName ?? string.Empty);
+                conn.Open();
                 kq = cmd.ExecuteNonQuery();
             }
             catch (Exception)
             {
                 throw;
+            }
+            finally
+            {
+                conn.Close();
             }
             return kq;
         }

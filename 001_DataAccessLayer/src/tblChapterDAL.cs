@@ -1,7 +1,7 @@
 /*
- * Reads rows from the tblChapter table over the connection the base constructor opened, and
- * returns each result as a new DataSet. The result is all chapters, the chapters of one book, or
- * one chapter of one book.
+ * Reads rows from the tblChapter table over the base class's connection, which each fill opens
+ * and closes again, and returns each result as a new DataSet. The result is all chapters, the
+ * chapters of one book, or one chapter of one book.
  */
 using System;
 using System.Linq;
@@ -49,8 +49,8 @@ namespace DataAccessLayer
                 // string.
                 da = new OleDbDataAdapter("Select * from tblChapter where bookID=?", conn);
                 da.SelectCommand.Parameters.AddWithValue("@bookID", bookID ?? string.Empty);
-                // The connection is already open, so Fill leaves it open afterwards; callers read
-                // the rows from the table named here.
+                // The connection is closed, so Fill opens it and closes it again afterwards;
+                // callers read the rows from the table named here.
                 da.Fill(ds, "tblChapterByIDBooks");
                 return ds;
             }

@@ -3,7 +3,8 @@
  * calls. The work is handed to SQLite through Microsoft.Data.Sqlite. The connection string's data
  * source is the database file, taken from the program's folder when relative; a file that does not
  * exist yet is created and given the tables of the script beside it with the extension .sql.
- * Placeholders "?" are bound by position in the order the parameters were added.
+ * Placeholders "?" are bound by position in the order the parameters were added. As in OLE DB, a
+ * fill opens a closed connection and closes it again, and a command needs an open one.
  */
 using System;
 using System.Collections.Generic;
@@ -38,6 +39,11 @@ namespace System.Data.OleDb
                 script.ExecuteNonQuery();
             }
         }
+
+        public void Close()
+        {
+            Sqlite?.Close();
+        }
     }
 
     public class OleDbParameterCollection
@@ -63,6 +69,8 @@ namespace System.Data.OleDb
         }
 
         public OleDbParameterCollection Parameters { get; } = new OleDbParameterCollection();
+
+        internal OleDbConnection Connection => connection;
 
         public int ExecuteNonQuery()
         {
@@ -99,9 +107,19 @@ namespace System.Data.OleDb
         {
             DataTable table = dataSet.Tables[srcTable] ?? dataSet.Tables.Add(srcTable);
             int before = table.Rows.Count;
-            using var cmd = SelectCommand.ToSqlite();
-            using var reader = cmd.ExecuteReader();
-            table.Load(reader);
+            OleDbConnection connection = SelectCommand.Connection;
+            bool closed = connection.Sqlite?.State != ConnectionState.Open;
+            if (closed) connection.Open();
+            try
+            {
+                using var cmd = SelectCommand.ToSqlite();
+                using var reader = cmd.ExecuteReader();
+                table.Load(reader);
+            }
+            finally
+            {
+                if (closed) connection.Close();
+            }
             return table.Rows.Count - before;
         }
     }
