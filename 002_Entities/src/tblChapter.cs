@@ -120,8 +120,7 @@ namespace Entities{
 			/// </summary>
 			public override bool Equals(object obj) {
 				tblChapter instance = (tblChapter)obj;
-				var result = this.BookID.Equals(instance.BookID) && this.ChapterNumber.Equals(instance.ChapterNumber);
-				return result;
+				return this.BookID.Equals(instance.BookID) && this.ChapterNumber.Equals(instance.ChapterNumber);
 			}
 
 			/// <summary>

@@ -105,8 +105,7 @@ namespace Entities{
 
 			public override bool Equals(object obj) {
 				tblEbooks instance = (tblEbooks)obj;
-				var result = this.BookID.Equals(instance.BookID);
-				return result;
+				return this.BookID.Equals(instance.BookID);
 			}
 
 			/// <summary>

@@ -43,14 +43,12 @@ namespace BusinessLogicLayer
                 if (dalBook == null)
                     throw new Exception("Database cannot");
                 DataTable dt=dalBook.GetAllBooks().Tables[0];
-                DataTable result;
                 DataView view = dt.DefaultView;
                 // Single quotes are doubled so the value stays one literal in the filter, e.g.
                 // O'Neil becomes bookID='O''Neil'; a null identifier becomes an empty string.
                 view.RowFilter = "bookID='"+(bookID ?? "").Replace("'", "''")+"'";
                 // Copies only the matching rows into a new table, which is empty when none match.
-                result=view.ToTable();
-                return result;
+                return view.ToTable();
             }
             catch (Exception)
             {
